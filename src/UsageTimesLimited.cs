@@ -1,0 +1,55 @@
+using System;
+
+namespace EasyTrial
+{
+    /// <summary>
+    /// Limits the trial by number of launches. All state is static and shared process-wide, like
+    /// the other limit classes.
+    /// </summary>
+    public class UsageTimesLimited
+    {
+        /// <summary>
+        /// The count is kept as a String and is exposed as-is. Callers that need arithmetic must
+        /// parse it.
+        /// </summary>
+        private static String remainingTimes;
+        private static bool expired;
+
+        #region UsageTimesLimited Properties
+
+        /// <summary>
+        /// The returned value of number of times that application could be used.
+        /// </summary>
+        public static String RemainingTimes
+        {
+            get { return remainingTimes; }
+        }
+
+        /// <summary>
+        /// Either there is action available or not.
+        /// </summary>
+        public static bool Expired
+        {
+            // This stays false, the bool default, until something assigns expired.
+            get { return expired; }
+        }
+        #endregion
+      
+
+        /// <summary>
+        /// Create Trial-Version with a specfic number of uages.
+        /// </summary>
+        /// <param name="NumOfTimes">
+        /// The number that determines how many times the application can be used. If the value is 0, then there is no limit in usage.
+        /// </param>
+        /// <param name="AppName">
+        /// The name of you application.
+        /// </param>
+        public static void CreateTrial(Int32 NumOfTimes, String AppName)
+        {
+        }
+
+       
+      
+    }
+}
