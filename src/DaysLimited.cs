@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Forms;
+using Microsoft.Win32;
 
 
 namespace EasyTrial
@@ -23,8 +24,7 @@ namespace EasyTrial
         /// </summary>
         public static String RemainingDays
         {
-            // This returns null, the language default for a String field, until something assigns
-            // remainingDays.
+            // This returns null until CreateTrial is called.
             get { return remainingDays; }
         }
 
@@ -33,7 +33,7 @@ namespace EasyTrial
         /// </summary>
         public static bool Expired
         {
-            set { }
+            set { expired = value; }
             get { return expired; }
         }
 
@@ -52,7 +52,24 @@ namespace EasyTrial
         /// </param>
         public static void CreateTrial(Int32 NumOfDays, String AppName)
         {
-           
+            Int32 left = Math.Max(0, NumOfDays - (DateTime.UtcNow - FirstRun(AppName)).Days);
+            remainingDays = NumOfDays == 0 ? "Unlimited" : left.ToString();
+            Expired = NumOfDays != 0 && left == 0;
+        }
+
+        /// <summary>
+        /// The first run of the application, recorded in UTC the first time it is asked for.
+        /// </summary>
+        internal static DateTime FirstRun(String AppName)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" + AppName))
+            {
+                if (key.GetValue("FirstRun") == null)
+                {
+                    key.SetValue("FirstRun", DateTime.UtcNow.ToString("o"));
+                }
+                return DateTime.Parse((String)key.GetValue("FirstRun"), null, System.Globalization.DateTimeStyles.RoundtripKind);
+            }
         }
         
     }

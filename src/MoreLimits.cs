@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace EasyTrial
 {
@@ -9,6 +10,12 @@ namespace EasyTrial
     public class MoreLimits
     {
         //*This module is created to be applied with DaysLimited, UsageTimesLimited and TimeLimited
+
+        /// <summary>
+        /// The timers started by Messages and ExitProgam, kept so that they are not collected.
+        /// </summary>
+        private static Timer messages;
+        private static Timer exit;
 
         #region MoreLimits Methods
 
@@ -27,6 +34,15 @@ namespace EasyTrial
         /// </param>
         public static void Messages(String Message, int TimeInterval)
         {
+            Timer timer = messages = new Timer();
+            timer.Interval = TimeInterval;
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                MessageBox.Show(Message);
+                timer.Start();
+            };
+            timer.Start();
         }
 
         /// <summary>
@@ -39,6 +55,10 @@ namespace EasyTrial
         /// </param>
         public static void ExitProgam(int TimeInterval)
         {
+            exit = new Timer();
+            exit.Interval = TimeInterval;
+            exit.Tick += delegate { Environment.Exit(0); };
+            exit.Start();
         }
 
         /// <summary>

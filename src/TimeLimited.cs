@@ -12,10 +12,10 @@ namespace EasyTrial
     public class TimeLimited
     {
         /// <summary>
-        /// Static state is shared by every caller in the process. Both remaining-time properties
-        /// read this one field.
+        /// Static state is shared by every caller in the process, one field for each format.
         /// </summary>
         private static String remainingTime;
+        private static String remainingTimeF2;
         private static bool expired;
 
         #region TimeLimited Propeties
@@ -25,7 +25,7 @@ namespace EasyTrial
         /// </summary>
         public static bool Expired
         {
-            // This reads false, the bool default, until something sets expired.
+            // True once no time is left.
             get { return expired; }
         }
 
@@ -35,7 +35,7 @@ namespace EasyTrial
         /// </summary>
         public static String RemainingTimeF1
         {
-            // This returns null, the String default, until something assigns remainingTime.
+            // This returns null until CreateTrial is called.
             get { return remainingTime; }
         }
 
@@ -44,7 +44,7 @@ namespace EasyTrial
         /// </summary>
         public static String RemainingTimeF2
         {
-            get { return remainingTime; }
+            get { return remainingTimeF2; }
         }
 
         #endregion
@@ -65,7 +65,12 @@ namespace EasyTrial
         /// </param>
         public static void CreateTrial(Int32 NumOfHours, Int32 NumOfMins, String AppName)
         {
-   
+            TimeSpan left = new TimeSpan(NumOfHours, NumOfMins, 0) + (DaysLimited.FirstRun(AppName) - DateTime.UtcNow);
+            Int32 mins = Math.Max(0, (Int32)Math.Ceiling(left.TotalMinutes));
+            bool unlimited = NumOfHours == 0 && NumOfMins == 0;
+            remainingTime = unlimited ? "Unlimited" : String.Format("{0:00}:{1:00}", mins / 60, mins % 60);
+            remainingTimeF2 = unlimited ? "Unlimited" : String.Format("{0} h & {1} m", mins / 60, mins % 60);
+            expired = !unlimited && mins == 0;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Win32;
 
 namespace EasyTrial
 {
@@ -30,7 +31,7 @@ namespace EasyTrial
         /// </summary>
         public static bool Expired
         {
-            // This stays false, the bool default, until something assigns expired.
+            // True once the uses exceed the number allowed.
             get { return expired; }
         }
         #endregion
@@ -47,6 +48,13 @@ namespace EasyTrial
         /// </param>
         public static void CreateTrial(Int32 NumOfTimes, String AppName)
         {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" + AppName))
+            {
+                Int32 uses = (Int32)key.GetValue("Uses", 0) + 1;
+                key.SetValue("Uses", uses);
+                remainingTimes = NumOfTimes == 0 ? "Unlimited" : Math.Max(0, NumOfTimes - uses).ToString();
+                expired = NumOfTimes != 0 && uses > NumOfTimes;
+            }
         }
 
        
