@@ -64,11 +64,13 @@ namespace EasyTrial
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" + AppName))
             {
-                if (key.GetValue("FirstRun") == null)
+                String first = (String)key.GetValue("FirstRun");
+                if (first == null)
                 {
-                    key.SetValue("FirstRun", DateTime.UtcNow.ToString("o"));
+                    first = DateTime.UtcNow.ToString("o");
+                    key.SetValue("FirstRun", first);
                 }
-                return DateTime.Parse((String)key.GetValue("FirstRun"), null, System.Globalization.DateTimeStyles.RoundtripKind);
+                return DateTime.Parse(first, null, System.Globalization.DateTimeStyles.RoundtripKind);
             }
         }
         
