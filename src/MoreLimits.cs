@@ -69,7 +69,7 @@ namespace EasyTrial
             // The dialog is modal and blocks the calling thread until the user presses OK, its
             // only button and also the default one. The long runs of spaces are part of the shown
             // text.
-            System.Windows.Forms.MessageBox.Show("EasyTrial 1.0" + "                                                               Dorvenia Software                               www.dorvenia.example" + "                                                 For further contact and support: support@dorvenia.example" + "                              Copyright(C) 2005-2006 Dorvenia Software                               All rights reserved.", "EasyTrial", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+            MessageBox.Show("EasyTrial 1.0" + "                                                               Dorvenia Software                               www.dorvenia.example" + "                                                 For further contact and support: support@dorvenia.example" + "                              Copyright(C) 2005-2006 Dorvenia Software                               All rights reserved.", "EasyTrial", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
         #endregion
     }
